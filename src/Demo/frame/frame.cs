@@ -28,6 +28,7 @@ namespace Demo.frame
         {
             if (!IsPostBack)
             {
+                AccordionBind();
             }
         }
         protected void AccordionBind()
