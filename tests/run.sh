@@ -18,12 +18,12 @@ ready() # URL: waits up to a minute until it answers 200 (the first request comp
     until curl -sf -o /dev/null "$1" || [ $tries -ge 60 ]; do sleep 1; tries=$((tries + 1)); done
 }
 
-result() # NAME: 0 when it passed
+result() # NAME STATUS: STATUS 0 when it passed
 {
     if [ "$2" -eq 0 ]; then passed=$((passed + 1)); echo "ok: $1"; else failed=$((failed + 1)); echo "FAILED: $1"; fi
 }
 
-check() # NAME URL EXPECTED: answers 200 with EXPECTED inside form1
+check() # BASE PATH EXPECTED: BASE PATH answers 200 with EXPECTED inside form1
 {
     body=$(curl -s -w '\n%{http_code}' "$1$2")
     echo "$body" | tail -n 1 | grep -qx 200 && echo "$body" | sed -n '/<form /,/<\/form>/p' | grep -qF "$3"
