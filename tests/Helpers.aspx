@@ -1,6 +1,16 @@
 <%@ Page Language="C#" Inherits="MyFramework.BasePage" %>
 <script runat="server">
     /// <summary>
+    /// Page_Init: runs only when BasePage.OnInit raises the Init event
+    /// </summary>
+    /// <param name="sender"></param>
+    /// <param name="e"></param>
+    protected void Page_Init(object sender, EventArgs e)
+    {
+        if (Request["call"] == "Init") Alert(Page, Request["message"]);
+    }
+
+    /// <summary>
     /// Page_Load: calls the helper that ?call= names with ?message= and ?url=
     /// </summary>
     /// <param name="sender"></param>

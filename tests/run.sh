@@ -26,26 +26,27 @@ result() # NAME STATUS: STATUS 0 when it passed
 check() # BASE PATH EXPECTED: BASE PATH answers 200 with EXPECTED inside form1
 {
     body=$(curl -s -w '\n%{http_code}' "$1$2")
-    echo "$body" | tail -n 1 | grep -qx 200 && echo "$body" | sed -n '/<form /,/<\/form>/p' | grep -qF "$3"
+    printf '%s\n' "$body" | tail -n 1 | grep -qx 200 && printf '%s\n' "$body" | sed -n '/<form /,/<\/form>/p' | grep -qF "$3"
     result "$2" $?
 }
 
 start src/mydemo/MyFramework 18080
 start src/Demo 18081
 start "$helpers" 18082
-app=http://127.0.0.1:18080 demo=http://127.0.0.1:18081 page="http://127.0.0.1:18082/Helpers.aspx?message=hello&url=next.aspx&call="
+app=http://127.0.0.1:18080 demo=http://127.0.0.1:18081 page="http://127.0.0.1:18082/Helpers.aspx?message=it%27s&url=next.aspx%3Fname%3DO%27Neil&call="
 ready $app/Default.aspx; ready $demo/frame/frame.aspx; ready "$page"
 check $app /Default.aspx "<script language='javascript'>jeasyui.Messager.ConfirmAndClose('提示','123');</script>"
 check $demo /frame/frame.aspx '<div id="aa" class="easyui-accordion"><div id="1" title="系统管理"></div><div id="2" title="流程控制"></div></div>'
-check "$page" Alert "alert('hello');"
-check "$page" MessageBox "jeasyui.Messager.Alert('提示','hello');"
-check "$page" MessageBoxTitle "jeasyui.Messager.Alert('T','hello','error');"
-check "$page" ConfirmAndRedirect "jeasyui.Messager.ConfirmAndRedirect('提示','hello', 'next.aspx');"
-check "$page" Confirm "jeasyui.Messager.ConfirmAndClose('提示','hello');"
-check "$page" PRedirect "parent.location='next.aspx';"
-check "$page" MessageRedirect "jeasyui.Messager.Redirect('提示','hello','next.aspx');"
-check "$page" MessageTopRedirect "jeasyui.Messager.MRedirect('提示','hello','next.aspx');"
-check "$page" Redirect "jeasyui.Redirect.TabRedirect('next.aspx');"
+check "$page" Alert "alert('it\u0027s');"
+check "$page" Init "alert('it\u0027s');"
+check "$page" MessageBox "jeasyui.Messager.Alert('提示','it\u0027s');"
+check "$page" MessageBoxTitle "jeasyui.Messager.Alert('T','it\u0027s','error');"
+check "$page" ConfirmAndRedirect "jeasyui.Messager.ConfirmAndRedirect('提示','it\u0027s', 'next.aspx?name=O\u0027Neil');"
+check "$page" Confirm "jeasyui.Messager.ConfirmAndClose('提示','it\u0027s');"
+check "$page" PRedirect "parent.location='next.aspx?name=O\u0027Neil';"
+check "$page" MessageRedirect "jeasyui.Messager.Redirect('提示','it\u0027s','next.aspx?name=O\u0027Neil');"
+check "$page" MessageTopRedirect "jeasyui.Messager.MRedirect('提示','it\u0027s','next.aspx?name=O\u0027Neil');"
+check "$page" Redirect "jeasyui.Redirect.TabRedirect('next.aspx?name=O\u0027Neil');"
 
 node --test tests/jeasyui.test.js
 result "node --test tests/jeasyui.test.js" $?

@@ -21,6 +21,7 @@ namespace MyFramework
         /// <param name="e"></param>
         protected override void OnInit(EventArgs e)
         {
+            base.OnInit(e);
         }
 
         #region 弹框
@@ -31,7 +32,7 @@ namespace MyFramework
         /// <param name="message"></param>
         public void Alert(System.Web.UI.Page page, string message)
         {
-            page.ClientScript.RegisterStartupScript(typeof(System.Web.UI.Page), "message", "<script language='javascript'>alert('" + message + "');</script>");
+            page.ClientScript.RegisterStartupScript(typeof(System.Web.UI.Page), "message", "<script language='javascript'>alert('" + HttpUtility.JavaScriptStringEncode(message) + "');</script>");
         }
 
         /// <summary>
@@ -77,11 +78,11 @@ namespace MyFramework
             string code = "jeasyui.Messager.Alert({0});";
             if (!string.IsNullOrEmpty(title))
             {
-                code = string.Format(code, "'" + title + "','" + message + "','" + type + "'");
+                code = string.Format(code, "'" + HttpUtility.JavaScriptStringEncode(title) + "','" + HttpUtility.JavaScriptStringEncode(message) + "','" + type + "'");
             }
             else
             {
-                code = string.Format(code, "'提示','" + message + "'");
+                code = string.Format(code, "'提示','" + HttpUtility.JavaScriptStringEncode(message) + "'");
             }
             page.ClientScript.RegisterStartupScript(typeof(System.Web.UI.Page), "message", "<script language='javascript'>" + code + "</script>");
         }
@@ -93,7 +94,7 @@ namespace MyFramework
         /// <param name="url"></param>
         public void ConfirmAndRedirect(System.Web.UI.Page page, string message, string url)
         {
-            page.ClientScript.RegisterStartupScript(typeof(System.Web.UI.Page), "message", "<script language='javascript'>jeasyui.Messager.ConfirmAndRedirect('提示','" + message + "', '" + url + "');</script>");
+            page.ClientScript.RegisterStartupScript(typeof(System.Web.UI.Page), "message", "<script language='javascript'>jeasyui.Messager.ConfirmAndRedirect('提示','" + HttpUtility.JavaScriptStringEncode(message) + "', '" + HttpUtility.JavaScriptStringEncode(url) + "');</script>");
         }
 
 
@@ -104,7 +105,7 @@ namespace MyFramework
         /// <param name="message"></param>
         public void Confirm(System.Web.UI.Page page, string message)
         {
-            page.ClientScript.RegisterStartupScript(typeof(System.Web.UI.Page), "message", "<script language='javascript'>jeasyui.Messager.ConfirmAndClose('提示','" + message + "');</script>");
+            page.ClientScript.RegisterStartupScript(typeof(System.Web.UI.Page), "message", "<script language='javascript'>jeasyui.Messager.ConfirmAndClose('提示','" + HttpUtility.JavaScriptStringEncode(message) + "');</script>");
         }
         #endregion
 
@@ -118,7 +119,7 @@ namespace MyFramework
         /// <param name="url"></param>
         public void PRedirect(System.Web.UI.Page page, string url)
         {
-            page.ClientScript.RegisterStartupScript(typeof(System.Web.UI.Page), "redirect", "<script language='javascript'>parent.location='" + url + "';</script>");
+            page.ClientScript.RegisterStartupScript(typeof(System.Web.UI.Page), "redirect", "<script language='javascript'>parent.location='" + HttpUtility.JavaScriptStringEncode(url) + "';</script>");
         }
         /// <summary>
         /// 转向
@@ -128,7 +129,7 @@ namespace MyFramework
         public void MessageRedirect(System.Web.UI.Page page, string message,string url)
         {
             string code = "jeasyui.Messager.Redirect({0});";
-            code = string.Format(code, "'提示','" + message + "','" + url + "'");
+            code = string.Format(code, "'提示','" + HttpUtility.JavaScriptStringEncode(message) + "','" + HttpUtility.JavaScriptStringEncode(url) + "'");
             page.ClientScript.RegisterStartupScript(typeof(System.Web.UI.Page), "redirect", "<script language='javascript'>" + code + "</script>");
         }
         /// <summary>
@@ -139,7 +140,7 @@ namespace MyFramework
         public void MessageTopRedirect(System.Web.UI.Page page, string message, string url)
         {
             string code = "jeasyui.Messager.MRedirect({0});";
-            code = string.Format(code, "'提示','" + message + "','" + url + "'");
+            code = string.Format(code, "'提示','" + HttpUtility.JavaScriptStringEncode(message) + "','" + HttpUtility.JavaScriptStringEncode(url) + "'");
             page.ClientScript.RegisterStartupScript(typeof(System.Web.UI.Page), "redirect", "<script language='javascript'>" + code + "</script>");
         }
         /// <summary>
@@ -150,7 +151,7 @@ namespace MyFramework
         public void Redirect(System.Web.UI.Page page, string url)
         {
             string code = "jeasyui.Redirect.TabRedirect({0});";
-            code = string.Format(code, "'" + url + "'");
+            code = string.Format(code, "'" + HttpUtility.JavaScriptStringEncode(url) + "'");
             page.ClientScript.RegisterStartupScript(typeof(System.Web.UI.Page), "redirect", "<script language='javascript'>" + code + "</script>");
         }
         #endregion
