@@ -33,17 +33,14 @@ namespace Demo.frame
         }
         protected void AccordionBind()
         {
-            HtmlGenericControl g = null;
-
-            g =aa;
             HtmlGenericControl div_First = new HtmlGenericControl("div");
             div_First.ID = "1";
             div_First.Attributes.Add("title", "系统管理");
-            g.Controls.Add(div_First);
+            aa.Controls.Add(div_First);
             HtmlGenericControl div_Two = new HtmlGenericControl("div");
             div_Two.ID = "2";
             div_Two.Attributes.Add("title", "流程控制");
-            g.Controls.Add(div_Two);
+            aa.Controls.Add(div_Two);
         }
     }
 }
